@@ -1,0 +1,10 @@
+namespace com.torvinex.pangolin.config
+{
+	public enum UpgradeCategoryType
+	{
+		NA,
+		Vehicles,
+		Drones,
+		Pickups,
+	}
+}

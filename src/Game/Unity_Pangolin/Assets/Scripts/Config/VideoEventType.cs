@@ -1,0 +1,10 @@
+namespace com.torvinex.pangolin.config
+{
+	public enum VideoEventType
+	{
+		AfterFirstRace,
+		OnMainMenu,
+		OnRaceResults,
+		Interstitial,
+	}
+}

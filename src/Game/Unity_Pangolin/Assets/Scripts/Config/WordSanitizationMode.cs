@@ -1,0 +1,10 @@
+namespace com.torvinex.pangolin.config
+{
+	public enum WordSanitizationMode
+	{
+		Anywhere,
+		StartOfWordOnly,
+		EndOfWordOnly,
+		WholeWordOnly,
+	}
+}

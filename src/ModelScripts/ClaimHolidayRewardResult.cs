@@ -1,0 +1,11 @@
+namespace com.torvinex.pangolin.commands
+{
+	public enum ClaimHolidayRewardResult
+	{
+		Unknown,
+		Ok,
+		LeaderboardNotFinalised,
+		RewardsAlreadyClaimed,
+		RewardsWithheld
+	}
+}

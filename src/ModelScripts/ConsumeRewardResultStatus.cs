@@ -1,0 +1,11 @@
+namespace com.torvinex.pangolin.commands
+{
+	public enum ConsumeRewardResultStatus
+	{
+		Unknown,
+		Success,
+		AlreadyApplied,
+		Failed,
+		NotFound
+	}
+}

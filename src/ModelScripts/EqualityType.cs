@@ -1,0 +1,12 @@
+namespace com.torvinex.pangolin.config
+{
+	public enum EqualityType
+	{
+		EqualTo,
+		LessThan,
+		GreaterThan,
+		LessThanOrEqual,
+		GreaterThanOrEqual,
+		NotEqual
+	}
+}

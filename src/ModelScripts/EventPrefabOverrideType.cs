@@ -1,0 +1,9 @@
+namespace com.torvinex.pangolin.config
+{
+	public enum EventPrefabOverrideType
+	{
+		NormalVehicle,
+		BigVehicle,
+		None
+	}
+}

@@ -1,0 +1,10 @@
+namespace com.torvinex.pangolin.commands
+{
+	public enum FinalHolidayLeaderboardPositionResult
+	{
+		Unknown,
+		Ok,
+		HolidayLeaderboardNotFinished,
+		RewardsWithheld
+	}
+}

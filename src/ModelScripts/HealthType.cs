@@ -1,0 +1,9 @@
+namespace com.torvinex.pangolin.config
+{
+	public enum HealthType
+	{
+		Scaling,
+		DPSMultiplier,
+		Fixed
+	}
+}

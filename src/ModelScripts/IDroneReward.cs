@@ -1,0 +1,8 @@
+namespace com.torvinex.pangolin.config
+{
+	public interface IDroneReward : ISpecificRewardBase
+	{
+		DroneTemplate Drone { get; }
+		string DroneId { get; }
+	}
+}

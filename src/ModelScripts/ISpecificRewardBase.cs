@@ -1,0 +1,11 @@
+using raksha;
+
+namespace com.torvinex.pangolin.config
+{
+	public interface ISpecificRewardBase
+	{
+		T GetDb<T>() where T : RakshaDatabase;
+
+		string GetTrackingRewardItemGroup();
+	}
+}

@@ -1,0 +1,8 @@
+namespace com.torvinex.pangolin.config
+{
+	public interface IVehicleBodyReward : ISpecificRewardBase
+	{
+		VehicleBodyConfig Body { get; }
+		uint? BodyId { get; }
+	}
+}

@@ -1,0 +1,10 @@
+namespace com.torvinex.pangolin.config
+{
+	public enum MissionCategoryType
+	{
+		Legacy,
+		Tutorial,
+		Daily,
+		Event
+	}
+}

@@ -1,0 +1,9 @@
+namespace com.torvinex.pangolin.commands
+{
+	public enum PurchaseResult
+	{
+		Rejected,
+		Accepted,
+		AlreadyConsumed = 3
+	}
+}

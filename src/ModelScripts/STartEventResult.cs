@@ -1,0 +1,10 @@
+namespace com.torvinex.pangolin.commands
+{
+	public enum StartEventResult
+	{
+		Unknown,
+		Ok,
+		EventNotStarted,
+		NonExistentEvent
+	}
+}

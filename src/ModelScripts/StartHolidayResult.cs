@@ -1,0 +1,10 @@
+namespace com.torvinex.pangolin.commands
+{
+	public enum StartHolidayResult
+	{
+		Unknown,
+		Ok,
+		RegistrationNotOpen,
+		NonExistentHoliday
+	}
+}

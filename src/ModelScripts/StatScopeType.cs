@@ -1,0 +1,12 @@
+namespace com.torvinex.pangolin.config
+{
+	public enum StatScopeType
+	{
+		Global,
+		Race,
+		Transformation,
+		Session,
+		Day,
+		Event
+	}
+}

@@ -1,0 +1,138 @@
+using System;
+using System.ComponentModel;
+using raksha;
+
+
+
+
+
+
+
+
+
+
+namespace com.torvinex.pangolin.model
+{    
+	public class UserHolidayServerStateTO : ProtoItem
+	{
+	
+		public string holidayId = string.Empty;	
+		public string leaderboardGroupId = string.Empty;	
+		public long leaderboardStartTimeMsecs;	
+		public long leaderboardEndTimeMsecs;	
+		public bool rewardsClaimed;	
+		[DefaultValue(0)]
+		public int finalPosition;	
+		[DefaultValue(0L)]
+		public long finalScore;	
+		[DefaultValue(0L)]
+		public long finalisedAtMsecs;	
+		
+		public UserHolidayServerStateTO(RakshaRoot root) : base(root) {}
+		public UserHolidayServerStateTO() : base() {}
+		public System.DateTime leaderboardStartTime { 
+			get { 
+				var o = RakshaConstants.Epoch; 
+				return o.AddMilliseconds(leaderboardStartTimeMsecs); 
+			} 
+			set { 
+				leaderboardStartTimeMsecs = (long) (value - RakshaConstants.Epoch).TotalMilliseconds; 
+			} 
+		}
+		public System.DateTime leaderboardEndTime { 
+			get { 
+				var o = RakshaConstants.Epoch; 
+				return o.AddMilliseconds(leaderboardEndTimeMsecs); 
+			} 
+			set { 
+				leaderboardEndTimeMsecs = (long) (value - RakshaConstants.Epoch).TotalMilliseconds; 
+			} 
+		}
+		public System.DateTime finalisedAt { 
+			get { 
+				var o = RakshaConstants.Epoch; 
+				return o.AddMilliseconds(finalisedAtMsecs); 
+			} 
+			set { 
+				finalisedAtMsecs = (long) (value - RakshaConstants.Epoch).TotalMilliseconds; 
+			} 
+		}
+
+		protected override void ReadKey(int _key, ProtoInput _input)
+		{
+			switch (_key)
+			{
+		        
+				case 1:
+					holidayId = (string) (_input.ReadString());
+					break;
+				
+		        
+				case 2:
+					leaderboardGroupId = (string) (_input.ReadString());
+					break;
+				
+		        
+				case 3:
+					leaderboardStartTimeMsecs = (long) (_input.ReadLong());
+					break;
+				
+
+		        
+				case 4:
+					leaderboardEndTimeMsecs = (long) (_input.ReadLong());
+					break;
+				
+				
+
+		        
+				case 5:
+					rewardsClaimed = (bool) (_input.ReadBool());
+					break;
+				
+
+		        
+				case 6:
+					finalPosition = (int) (_input.ReadInt());
+					break;
+				
+
+		        
+				case 7:
+					finalScore = (long) (_input.ReadLong());
+					break;
+				
+
+		        
+				case 8:
+					finalisedAtMsecs = (long) (_input.ReadLong());
+					break;
+				
+		
+				
+				default:
+					_input.Skip(); 
+					break;					
+			}
+		}
+		
+		public override void Write(ProtoOutput _output)
+		{
+			_output.Write( 1, holidayId);
+			_output.Write( 2, leaderboardGroupId);
+			_output.Write( 3, leaderboardStartTimeMsecs);
+		
+			_output.Write( 4, leaderboardEndTimeMsecs);
+		
+			
+			_output.Write( 5, rewardsClaimed);
+		
+			_output.Write( 6, finalPosition);
+		
+			_output.Write( 7, finalScore);
+		
+			_output.Write( 8, finalisedAtMsecs);
+		
+		}
+	}
+}
