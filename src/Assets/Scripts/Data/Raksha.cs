@@ -71,7 +71,7 @@ namespace com.torvinex.pangolin.config
         }
     }
     
-    public class BalanceConstants : RakshaItem
+    public partial class BalanceConstants : RakshaItem
     {
         public  string id = string.Empty;
         [System.ComponentModel.DefaultValueAttribute(0)]

@@ -1,21 +1,7 @@
 using System; 
 using System.ComponentModel;
-using com.torvinex.pangolinconfig;
-using com.torvinex.pangolinfirstsession;
-using com.torvinex.pangolinglobalevents;
-using com.torvinex.pangolindaily;
-using com.torvinex.pangolinweekly;
-using com.torvinex.pangolinfauna;
-using com.torvinex.pangolinpvpcampaign;
-using com.torvinex.pangolinHoliday;
-using com.torvinex.pangolinDailyRace;
-using com.torvinex.pangolinsku;
-using com.torvinex.pangolinstartercardchest;
-using com.torvinex.rpc.userservice;
-using com.torvinex.rpc.pvpmatchmaking;
 using JsonFx.Json;
 using raksha; 
-using raksha.Comp; 
   
 namespace com.torvinex.pangolin.config{ 
 public class ZoneTemplate:RakshaItem { 

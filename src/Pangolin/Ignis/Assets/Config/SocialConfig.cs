@@ -5,8 +5,6 @@ using System.ComponentModel;
 namespace com.torvinex.pangolin.config
 {
 	using System.Linq;
-	using com.torvinex.containers;
-	using com.torvinex.login;
 
 	/// <summary>
 	/// Config relating to social settings.

@@ -1,8 +1,6 @@
 using System.Linq;
-using com.torvinex.login;
 
 using JsonFx.Json;
-using com.torvinex.containers;
 using raksha;
 using System.ComponentModel;
 

@@ -1,8 +1,6 @@
 using System.Linq;
 
-using com.torvinex.login;
 using com.torvinex.sharedlang;
-using com.torvinex.containers;
 using JsonFx.Json;
 
 using raksha;

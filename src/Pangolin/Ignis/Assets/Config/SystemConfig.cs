@@ -1,4 +1,3 @@
-using com.torvinex.login;
 using JsonFx.Json;
 using System.ComponentModel;
 using raksha;

@@ -1,6 +1,4 @@
 using raksha;
-using raksha.Search;
-using TorviNex.Common;
 
 namespace com.torvinex.pangolin.config {
   public class TutorialPhaseAction : RakshaItem, DerivedRakshaItem {

@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using raksha;
-using raksha.Search;
-using TorviNex.Common;
 using JsonFx.Json;
 
 namespace com.torvinex.pangolin.config {

@@ -1,0 +1,6 @@
+namespace com.torvinex.pangolin.config
+{
+	public interface IVaultUnlockReward : ISpecificRewardBase
+	{
+	}
+}

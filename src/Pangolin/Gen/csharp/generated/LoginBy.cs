@@ -1,0 +1,7 @@
+namespace com.torvinex.pangolin.model
+{
+	public enum LoginBy
+	{
+		slideme = 0
+	}
+}

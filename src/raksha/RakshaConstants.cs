@@ -1,0 +1,10 @@
+using System;
+
+namespace raksha
+{
+	public static class RakshaConstants
+	{
+		/// <summary> The origin of every *Msecs date field: the Unix epoch, UTC. </summary>
+		public static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+	}
+}
