@@ -26,6 +26,8 @@ namespace raksha
 
 		private int wireType;
 
+		private int key;
+
 		public ProtoInput(byte[] data, RakshaRoot root)
 		{
 			this.data = data;
@@ -49,7 +51,8 @@ namespace raksha
 			}
 			ulong header = this.ReadVarint();
 			this.wireType = (int)(header & 7);
-			return (int)(header >> 3);
+			this.key = (int)(header >> 3);
+			return this.key;
 		}
 
 		/// <summary> Passes over the value of the field whose header was read last. </summary>
@@ -221,9 +224,19 @@ namespace raksha
 			return (T[])this.ReadObjects(typeof(T));
 		}
 
+		/// <summary> Reads a packed array, or a run of fields of the same key with one element each (enum arrays are written so). </summary>
 		private T[] ReadArray<T>(Func<T> readElement)
 		{
 			var items = new List<T>();
+			if (this.wireType == ProtoOutput.VarintType)
+			{
+				do
+				{
+					items.Add(readElement());
+				}
+				while (this.NextFieldHasKey(this.key));
+				return items.ToArray();
+			}
 			int outer = this.limit;
 			this.limit = this.ReadLength() + this.position;
 			while (this.position < this.limit)
@@ -232,6 +245,21 @@ namespace raksha
 			}
 			this.limit = outer;
 			return items.ToArray();
+		}
+
+		/// <summary> Reads the next field's header if it has that key and the same wire type; otherwise stays where it is. </summary>
+		private bool NextFieldHasKey(int key)
+		{
+			int start = this.position;
+			int type = this.wireType;
+			if (this.ReadFieldHeader() == key && this.wireType == type)
+			{
+				return true;
+			}
+			this.position = start;
+			this.wireType = type;
+			this.key = key;
+			return false;
 		}
 
 		private ulong ReadVarint()

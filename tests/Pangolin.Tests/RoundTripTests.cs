@@ -52,6 +52,19 @@ namespace Pangolin.Tests
 		}
 
 		[Fact]
+		public void EnumArraysWrittenOneFieldPerElementComeBackWhole()
+		{
+			var mission = new MissionTemplate { id = "m", Tags = new[] { MissionTagType.LowHealth, MissionTagType.UsingBoost }, MaxLevel = 9 };
+			var device = new DeviceUiScreenOrientationConfig { ScreenOrientation = new[] { UiConfigScreenOrientation.Portrait } };
+
+			MissionTemplate copy = Wire.RoundTrip(mission);
+
+			Assert.Equal(new[] { MissionTagType.LowHealth, MissionTagType.UsingBoost }, copy.Tags);
+			Assert.Equal(9, copy.MaxLevel);
+			Assert.Equal(new[] { UiConfigScreenOrientation.Portrait }, Wire.RoundTrip(device).ScreenOrientation);
+		}
+
+		[Fact]
 		public void UnknownKeysOfEveryKindAreSkipped()
 		{
 			var output = new ProtoOutput();
