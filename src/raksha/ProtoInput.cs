@@ -203,19 +203,9 @@ namespace raksha
 		/// <summary> Reads an item array, each element made and read by the factory, which starts at that element's length. </summary>
 		public Array ReadObjects(Type type, Func<ProtoInput, ProtoItem> factory)
 		{
-			var items = new List<ProtoItem>();
-			int outer = this.limit;
-			this.limit = this.ReadLength() + this.position;
-			while (this.position < this.limit)
-			{
-				items.Add(factory(this));
-			}
-			this.limit = outer;
-			Array array = Array.CreateInstance(type, items.Count);
-			for (var i = 0; i < items.Count; i++)
-			{
-				array.SetValue(items[i], i);
-			}
+			ProtoItem[] items = this.ReadArray(() => factory(this));
+			Array array = Array.CreateInstance(type, items.Length);
+			items.CopyTo(array, 0);
 			return array;
 		}
 

@@ -200,12 +200,7 @@ namespace com.torvinex.pangolin.config
 
 		public VehicleTemplate[] GetBossVehicleDatabaseList(string[] ids)
 		{
-			var array = new VehicleTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.BossVehicleDatabase, ref this.bossVehicleDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.BossVehicleDatabase, ref this.bossVehicleDatabaseById, id, item => item.id));
 		}
 
 		public BuffTemplate GetBuffDatabaseById(string id)
@@ -215,12 +210,7 @@ namespace com.torvinex.pangolin.config
 
 		public BuffTemplate[] GetBuffDatabaseList(string[] ids)
 		{
-			var array = new BuffTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.BuffDatabase, ref this.buffDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.BuffDatabase, ref this.buffDatabaseById, id, item => item.id));
 		}
 
 		public ChestTemplate GetChestDatabaseById(string id)
@@ -260,12 +250,7 @@ namespace com.torvinex.pangolin.config
 
 		public RewardTemplate[] GetHolidayRewardsList(string[] ids)
 		{
-			var array = new RewardTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.HolidayRewards, ref this.holidayRewardsById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.HolidayRewards, ref this.holidayRewardsById, id, item => item.id));
 		}
 
 		public HolidayTimings GetHolidayTimingById(string id)
@@ -275,12 +260,7 @@ namespace com.torvinex.pangolin.config
 
 		public InAppPurchaseChestTemplate[] GetInAppPurchaseChestDatabaseList(string[] ids)
 		{
-			var array = new InAppPurchaseChestTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.InAppPurchaseChestDatabase, ref this.inAppPurchaseChestDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.InAppPurchaseChestDatabase, ref this.inAppPurchaseChestDatabaseById, id, item => item.id));
 		}
 
 		public InAppPurchaseSkuTemplate GetInAppPurchaseSkuDatabaseById(string id)
@@ -305,12 +285,7 @@ namespace com.torvinex.pangolin.config
 
 		public LocalNotificationPayloadTemplate[] GetLocalNotificationPayloadsList(string[] ids)
 		{
-			var array = new LocalNotificationPayloadTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.LocalNotificationPayloads, ref this.localNotificationPayloadsById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.LocalNotificationPayloads, ref this.localNotificationPayloadsById, id, item => item.id));
 		}
 
 		public LootTableTemplate GetLootTableDatabaseById(string id)
@@ -320,12 +295,7 @@ namespace com.torvinex.pangolin.config
 
 		public MissionTemplate[] GetMissionDatabaseList(string[] ids)
 		{
-			var array = new MissionTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.MissionDatabase, ref this.missionDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.MissionDatabase, ref this.missionDatabaseById, id, item => item.id));
 		}
 
 		public MoveSequenceTemplate GetMoveSequenceDatabaseById(string id)
@@ -340,12 +310,7 @@ namespace com.torvinex.pangolin.config
 
 		public VehicleTemplate[] GetNpcVehicleDatabaseList(string[] ids)
 		{
-			var array = new VehicleTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.NpcVehicleDatabase, ref this.npcVehicleDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.NpcVehicleDatabase, ref this.npcVehicleDatabaseById, id, item => item.id));
 		}
 
 		public ObstacleTemplate GetObstacleDatabaseById(string id)
@@ -360,12 +325,7 @@ namespace com.torvinex.pangolin.config
 
 		public ObstacleSequenceTemplate[] GetObstacleSequenceDatabaseList(string[] ids)
 		{
-			var array = new ObstacleSequenceTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.ObstacleSequenceDatabase, ref this.obstacleSequenceDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.ObstacleSequenceDatabase, ref this.obstacleSequenceDatabaseById, id, item => item.id));
 		}
 
 		public OnboardingFlowTemplate GetOnboardingFlowById(string id)
@@ -375,12 +335,7 @@ namespace com.torvinex.pangolin.config
 
 		public OnboardingFlowTemplate[] GetOnboardingFlowsList(string[] ids)
 		{
-			var array = new OnboardingFlowTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.OnboardingFlows, ref this.onboardingFlowsById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.OnboardingFlows, ref this.onboardingFlowsById, id, item => item.id));
 		}
 
 		public PickupTemplate GetPickupDatabaseById(string id)
@@ -415,22 +370,12 @@ namespace com.torvinex.pangolin.config
 
 		public Requirement[] GetRequirementDatabaseList(string[] ids)
 		{
-			var array = new Requirement[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.RequirementDatabase, ref this.requirementDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.RequirementDatabase, ref this.requirementDatabaseById, id, item => item.id));
 		}
 
 		public VehicleTemplate[] GetRivalVehicleDatabaseList(string[] ids)
 		{
-			var array = new VehicleTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.RivalVehicleDatabase, ref this.rivalVehicleDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.RivalVehicleDatabase, ref this.rivalVehicleDatabaseById, id, item => item.id));
 		}
 
 		public RoadChunkTemplate GetRoadChunkDatabaseById(string id)
@@ -440,22 +385,12 @@ namespace com.torvinex.pangolin.config
 
 		public RoadChunkTemplate[] GetRoadChunkDatabaseList(string[] ids)
 		{
-			var array = new RoadChunkTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.RoadChunkDatabase, ref this.roadChunkDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.RoadChunkDatabase, ref this.roadChunkDatabaseById, id, item => item.id));
 		}
 
 		public RoadChunkTemplate[] GetRoadOverlayDatabaseList(string[] ids)
 		{
-			var array = new RoadChunkTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.RoadOverlayDatabase, ref this.roadOverlayDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.RoadOverlayDatabase, ref this.roadOverlayDatabaseById, id, item => item.id));
 		}
 
 		public ShopItemTemplate GetShopItemById(string id)
@@ -465,12 +400,7 @@ namespace com.torvinex.pangolin.config
 
 		public ShopItemTemplate[] GetShopItemsList(string[] ids)
 		{
-			var array = new ShopItemTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.ShopItems, ref this.shopItemsById, ids[i], item => item.Id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.ShopItems, ref this.shopItemsById, id, item => item.Id));
 		}
 
 		public SkinConfig GetSkinConfigById(uint id)
@@ -495,12 +425,7 @@ namespace com.torvinex.pangolin.config
 
 		public TutorialPhaseTemplate[] GetTutorialPhasesList(string[] ids)
 		{
-			var array = new TutorialPhaseTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.TutorialPhases, ref this.tutorialPhasesById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.TutorialPhases, ref this.tutorialPhasesById, id, item => item.id));
 		}
 
 		public VaultTheme GetVaultThemeById(string id)
@@ -530,12 +455,7 @@ namespace com.torvinex.pangolin.config
 
 		public ZoneTemplate[] GetZoneDatabaseList(string[] ids)
 		{
-			var array = new ZoneTemplate[ids.Length];
-			for (var i = 0; i < ids.Length; i++)
-			{
-				array[i] = GetById(this.ZoneDatabase, ref this.zoneDatabaseById, ids[i], item => item.id);
-			}
-			return array;
+			return Array.ConvertAll(ids, id => GetById(this.ZoneDatabase, ref this.zoneDatabaseById, id, item => item.id));
 		}
 
 		public ZoneFaunaTemplate GetZoneFaunaDatabaseById(string id)
