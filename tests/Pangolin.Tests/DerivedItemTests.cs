@@ -9,7 +9,7 @@ namespace Pangolin.Tests
 	public class DerivedItemTests
 	{
 		[Fact]
-		public void RequirementsComeBackAsTheirSubclasses()
+		public void RequirementsAndTutorialActionsComeBackAsTheirSubclasses()
 		{
 			var flow = new OnboardingFlowTemplate
 			{
@@ -23,6 +23,7 @@ namespace Pangolin.Tests
 				},
 			};
 			var flag = new FeatureFlag { id = "f", enabled = true, requirement = new DateTimeRequirement { id = "d", EndDateMsecs = 5 } };
+			var phase = new TutorialPhaseTemplate { id = "p", OnCloseAction = new StartRaceAction { zoneTemplate_id = "desert" } };
 
 			Requirement[] copy = Wire.RoundTrip(flow).requirements;
 
@@ -37,6 +38,7 @@ namespace Pangolin.Tests
 			FeatureFlag flagCopy = Wire.RoundTrip(flag);
 			Assert.True(flagCopy.enabled);
 			Assert.Equal(5L, Assert.IsType<DateTimeRequirement>(flagCopy.requirement).EndDateMsecs);
+			Assert.Equal("desert", Assert.IsType<StartRaceAction>(Wire.RoundTrip(phase).OnCloseAction).zoneTemplate_id);
 		}
 
 		[Fact]

@@ -83,5 +83,15 @@ namespace Pangolin.Tests
 			Assert.Equal(ResourceType.PremiumCurrency, copy.type);
 			Assert.Equal(42, copy.amount);
 		}
+
+		[Fact]
+		public void AMessageCutShortIsRefused()
+		{
+			byte[] bytes = Wire.Bytes(new Resource { amount = 300 });
+			byte[] text = Wire.Bytes(new ColorTemplate { name = "red" });
+
+			Assert.Throws<System.FormatException>(() => new Resource().Read(new ProtoInput(bytes[..^1])));
+			Assert.Throws<System.FormatException>(() => new ColorTemplate().Read(new ProtoInput(text[..^6])));
+		}
 	}
 }
