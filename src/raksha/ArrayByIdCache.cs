@@ -8,20 +8,17 @@ namespace raksha
 	{
 		private readonly Array array;
 
-		private readonly int length;
-
 		private readonly Dictionary<object, object> items;
 
 		public ArrayByIdCache(Array array, int length)
 		{
 			this.array = array;
-			this.length = length;
 			this.items = new Dictionary<object, object>(length);
 		}
 
 		public bool IsValidFor(Array array)
 		{
-			return ReferenceEquals(this.array, array) && array.Length == this.length;
+			return ReferenceEquals(this.array, array);
 		}
 
 		public object this[object id]
