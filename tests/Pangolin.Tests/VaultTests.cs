@@ -19,6 +19,10 @@ namespace Pangolin.Tests
 			Assert.False(currency.IsSourceMatch(RewardTerminal.Holiday));
 			Assert.False(new VaultCurrency { maximumStorable = 100, missionReward = true }.IsCollectable);
 			Assert.False(new VaultCurrency { awardMultiplier = 1f, maximumStorable = 100 }.IsCollectable);
+			// a currency collected only from race pickups matches that source
+			var pickups = new VaultCurrency { awardMultiplier = 1f, maximumStorable = 100, racePickup = true };
+			Assert.True(pickups.IsCollectable);
+			Assert.True(pickups.IsSourceMatch(RewardTerminal.RacePickup));
 		}
 
 		[Fact]

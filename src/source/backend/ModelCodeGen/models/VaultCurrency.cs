@@ -114,6 +114,8 @@ namespace com.torvinex.pangolin.config {
 
     public bool IsSourceMatch(RewardTerminal source) {
       switch (source) {
+      case RewardTerminal.RacePickup:
+        return racePickup;
       case RewardTerminal.EventMission:
         return eventMissionReward;
       case RewardTerminal.Mission:
