@@ -10,7 +10,7 @@ namespace Pangolin.Tests
 		[Fact]
 		public void RequestsResponsesAndTheProfileComeBackEqual()
 		{
-			var request = new SyncReq { deviceCinta = "device", language = "de", clientVersion = "1.2" };
+			var request = new SyncReq { deviceId = "device", language = "de", clientVersion = "1.2" };
 			var purchase = new StartPurchaseResp { result = StartPurchaseResult.ChestNotAvailable };
 			var profile = new UserProfileTO
 			{
@@ -29,7 +29,7 @@ namespace Pangolin.Tests
 			SyncResp syncCopy = Wire.RoundTrip(sync);
 			UserProfileTO profileCopy = syncCopy.userProfile;
 
-			Assert.Equal(new[] { "device", "de", "1.2" }, new[] { requestCopy.deviceCinta, requestCopy.language, requestCopy.clientVersion });
+			Assert.Equal(new[] { "device", "de", "1.2" }, new[] { requestCopy.deviceId, requestCopy.language, requestCopy.clientVersion });
 			Assert.Equal(StartPurchaseResult.ChestNotAvailable, Wire.RoundTrip(purchase).result);
 			Assert.True(syncCopy.isLegend);
 			Assert.IsType<CurrencyReward>(Assert.Single(syncCopy.rewards));

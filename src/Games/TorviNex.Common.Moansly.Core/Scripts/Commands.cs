@@ -356,7 +356,7 @@ namespace com.torvinex.pangolin.commands
 	
 	public class BasicPlayerInfo : ProtoItem
 	{
-		[DefaultValue("")] public string serverClide = string.Empty;
+		[DefaultValue("")] public string serverPlayerId = string.Empty;
 		[DefaultValue("")] public string name = string.Empty;
 		public com.torvinex.pangolin.config.Resource[] resources = new com.torvinex.pangolin.config.Resource[0];
 		[DefaultValue("")] public string profileImage = string.Empty;
@@ -368,7 +368,7 @@ namespace com.torvinex.pangolin.commands
 		{
 			switch (_key)
 			{
-			case 1: { serverClide = _input.ReadString(); break; }
+			case 1: { serverPlayerId = _input.ReadString(); break; }
 			case 2: { name = _input.ReadString(); break; }
 			case 3: { resources = (com.torvinex.pangolin.config.Resource[]) _input.ReadObjects(typeof(com.torvinex.pangolin.config.Resource)); break; }
 			case 4: { profileImage = _input.ReadString(); break; }
@@ -380,7 +380,7 @@ namespace com.torvinex.pangolin.commands
 		}
 		public override void Write(ProtoOutput _output)
 		{
-			if (!string.IsNullOrEmpty(serverClide)) _output.Write(1, serverClide);
+			if (!string.IsNullOrEmpty(serverPlayerId)) _output.Write(1, serverPlayerId);
 			if (!string.IsNullOrEmpty(name)) _output.Write(2, name);
 			if (resources != null)_output.Write(3, resources);
 			if (!string.IsNullOrEmpty(profileImage)) _output.Write(4, profileImage);

@@ -118,7 +118,7 @@ public class AccountMigrationRecord:ProtoItem {
 	[DefaultValue(LoginBy.slideme)]
 	public LoginBy loginBy = LoginBy.slideme;
 [DefaultValue("")]
-	public String fromClide = String.Empty;
+	public String fromPlayerId = String.Empty;
 public DateTime timestamp{get{ DateTime o = RakshaConstants.Epoch; return o.AddMilliseconds(timestampMsecs); } set{ timestampMsecs = (Int64)(value - RakshaConstants.Epoch).TotalMilliseconds; }}
 [DefaultValue(0L)]
 	public Int64 timestampMsecs;
@@ -129,14 +129,14 @@ public AccountMigrationRecord():base(){}
 protected override void ReadKey(int _key, ProtoInput _input){
 switch(_key){
  case 1: loginBy = (LoginBy) _input.ReadUint(); break;
- case 2: fromClide =  _input.ReadString(); break;
+ case 2: fromPlayerId =  _input.ReadString(); break;
  case 4: timestampMsecs =  _input.ReadLong(); break;
 default:
 _input.Skip(); break;
 }}
 public override void Write(ProtoOutput _output){
 if(loginBy != LoginBy.slideme) { _output.Write(1, (UInt32)loginBy); }
-if(!String.IsNullOrEmpty(fromClide)) { _output.Write(2, fromClide); }
+if(!String.IsNullOrEmpty(fromPlayerId)) { _output.Write(2, fromPlayerId); }
  _output.Write(4, timestampMsecs);
 }
 }}
@@ -359,7 +359,7 @@ if(EventState != EventStateType.Inactive) { _output.Write(5, (UInt32)EventState)
 }}
 namespace com.torvinex.pangolin.model{ 
 public class LeagueRoomEntryTO:ProtoItem { 
-	public String Clide = String.Empty;
+	public String PlayerId = String.Empty;
 public Int64 Score;
 [DefaultValue(null)]
 	public LeagueRoomPlayerInfoTO PlayerInfo;
@@ -369,14 +369,14 @@ public LeagueRoomEntryTO():base(){}
 #endregion
 protected override void ReadKey(int _key, ProtoInput _input){
 switch(_key){
- case 1: Clide =  _input.ReadString(); break;
+ case 1: PlayerId =  _input.ReadString(); break;
  case 2: Score =  _input.ReadLong(); break;
  case 3: PlayerInfo = (LeagueRoomPlayerInfoTO) _input.ReadObject(typeof(LeagueRoomPlayerInfoTO)); break;
 default:
 _input.Skip(); break;
 }}
 public override void Write(ProtoOutput _output){
- _output.Write(1, Clide);
+ _output.Write(1, PlayerId);
  _output.Write(2, Score);
 if(PlayerInfo != null) { _output.Write(3, PlayerInfo, true); }
 }
@@ -400,7 +400,7 @@ public class LeagueRoomPlayerInfoTO:ProtoItem {
 [DefaultValue(com.torvinex.pangolin.config.LiverySlot.None)]
 	public com.torvinex.pangolin.config.LiverySlot LiverySlot;
 [DefaultValue("")]
-	public String Clide = String.Empty;
+	public String PlayerId = String.Empty;
 #region resolvers
 public LeagueRoomPlayerInfoTO(RakshaRoot root):base(root){}
 public LeagueRoomPlayerInfoTO():base(){}
@@ -415,7 +415,7 @@ switch(_key){
  case 6: PaintId =  _input.ReadUint(); break;
  case 7: BodyId =  _input.ReadUint(); break;
  case 8: LiverySlot = (com.torvinex.pangolin.config.LiverySlot) _input.ReadUint(); break;
- case 9: Clide =  _input.ReadString(); break;
+ case 9: PlayerId =  _input.ReadString(); break;
 default:
 _input.Skip(); break;
 }}
@@ -428,7 +428,7 @@ if(!String.IsNullOrEmpty(SanitisedName)) { _output.Write(4, SanitisedName); }
  _output.Write(6, PaintId);
  _output.Write(7, BodyId);
 if(LiverySlot != com.torvinex.pangolin.config.LiverySlot.None) { _output.Write(8, (UInt32)LiverySlot); }
-if(!String.IsNullOrEmpty(Clide)) { _output.Write(9, Clide); }
+if(!String.IsNullOrEmpty(PlayerId)) { _output.Write(9, PlayerId); }
 }
 }}
 namespace com.torvinex.pangolin.model{ 
@@ -500,7 +500,7 @@ public class PlayerBackupTO:ProtoItem {
 [DefaultValue(null)]
 	public LeagueRoomTO leagueRoom;
 public com.torvinex.pangolin.config.Reward[] unclaimedRewards = new com.torvinex.pangolin.config.Reward[0];
-public String lastDevicePlayedCinta = String.Empty;
+public String lastDevicePlayedId = String.Empty;
 [DefaultValue("")]
 	public String lastClientVersion = String.Empty;
 public Int64 serverRegistrationTs;
@@ -511,7 +511,7 @@ public Int64 lastOnlineTs;
 [DefaultValue("")]
 	public String language = String.Empty;
 [DefaultValue("")]
-	public String clide = String.Empty;
+	public String playerId = String.Empty;
 [DefaultValue(false)]
 	public Boolean isDebug;
 [DefaultValue(false)]
@@ -535,14 +535,14 @@ switch(_key){
  case 1: userProfile = (UserProfileTO) _input.ReadObject(typeof(UserProfileTO)); break;
  case 2: leagueRoom = (LeagueRoomTO) _input.ReadObject(typeof(LeagueRoomTO)); break;
  case 3: unclaimedRewards = (com.torvinex.pangolin.config.Reward[])  _input.ReadObjects(typeof(com.torvinex.pangolin.config.Reward), com.torvinex.pangolin.config.Reward.ReadAndCreate); break;
- case 4: lastDevicePlayedCinta =  _input.ReadString(); break;
+ case 4: lastDevicePlayedId =  _input.ReadString(); break;
  case 5: lastClientVersion =  _input.ReadString(); break;
  case 6: serverRegistrationTs =  _input.ReadLong(); break;
  case 7: lastLoginTs =  _input.ReadLong(); break;
  case 8: lastOnlineTs =  _input.ReadLong(); break;
  case 9: lastBackupTs =  _input.ReadLong(); break;
  case 10: language =  _input.ReadString(); break;
- case 11: clide =  _input.ReadString(); break;
+ case 11: playerId =  _input.ReadString(); break;
  case 12: isDebug =  _input.ReadBool(); break;
  case 13: isHacker =  _input.ReadBool(); break;
  case 14: isBanned =  _input.ReadBool(); break;
@@ -557,14 +557,14 @@ public override void Write(ProtoOutput _output){
 if(userProfile != null) { _output.Write(1, userProfile, true); }
 if(leagueRoom != null) { _output.Write(2, leagueRoom, true); }
 if(unclaimedRewards != null) { _output.Write(3, unclaimedRewards); }
- _output.Write(4, lastDevicePlayedCinta);
+ _output.Write(4, lastDevicePlayedId);
 if(!String.IsNullOrEmpty(lastClientVersion)) { _output.Write(5, lastClientVersion); }
  _output.Write(6, serverRegistrationTs);
  _output.Write(7, lastLoginTs);
  _output.Write(8, lastOnlineTs);
  _output.Write(9, lastBackupTs);
 if(!String.IsNullOrEmpty(language)) { _output.Write(10, language); }
-if(!String.IsNullOrEmpty(clide)) { _output.Write(11, clide); }
+if(!String.IsNullOrEmpty(playerId)) { _output.Write(11, playerId); }
  _output.Write(12, isDebug);
  _output.Write(13, isHacker);
  _output.Write(14, isBanned);

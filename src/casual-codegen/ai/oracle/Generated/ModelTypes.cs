@@ -89,7 +89,7 @@ namespace com.torvinex.pangolin.commands {
     }
 
     public class GetPlayerBasicInfoReq : ProtoItem {
-        public string[] clides=new string[0];
+        public string[] playerIds=new string[0];
 
         public GetPlayerBasicInfoReq(RakshaRoot root) : base(root) {}
         public GetPlayerBasicInfoReq() {}
@@ -98,13 +98,13 @@ namespace com.torvinex.pangolin.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-                case 1: { clides=_input.ReadStrings(); break; }
+                case 1: { playerIds=_input.ReadStrings(); break; }
                 default: { _input.Skip(); break; }
             }
         }
 
         public override void Write(ProtoOutput _output) {
-            _output.Write(1, clides);
+            _output.Write(1, playerIds);
         }
     }
 
@@ -129,7 +129,7 @@ namespace com.torvinex.pangolin.commands {
     }
 
     public class GetPlayerInfoReq : ProtoItem {
-        public string[] Clides=new string[0];
+        public string[] PlayerIds=new string[0];
 
         public GetPlayerInfoReq(RakshaRoot root) : base(root) {}
         public GetPlayerInfoReq() {}
@@ -138,13 +138,13 @@ namespace com.torvinex.pangolin.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-                case 1: { Clides=_input.ReadStrings(); break; }
+                case 1: { PlayerIds=_input.ReadStrings(); break; }
                 default: { _input.Skip(); break; }
             }
         }
 
         public override void Write(ProtoOutput _output) {
-            _output.Write(1, Clides);
+            _output.Write(1, PlayerIds);
         }
     }
 
@@ -429,7 +429,7 @@ namespace com.torvinex.pangolin.commands {
     }
 
     public class SyncReq : ProtoItem {
-        public string deviceCinta=string.Empty;
+        public string deviceId=string.Empty;
         [DefaultValue("")]
         public string language=string.Empty;
         [DefaultValue("")]
@@ -442,7 +442,7 @@ namespace com.torvinex.pangolin.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-                case 1: { deviceCinta=_input.ReadString(); break; }
+                case 1: { deviceId=_input.ReadString(); break; }
                 case 2: { language=_input.ReadString(); break; }
                 case 3: { clientVersion=_input.ReadString(); break; }
                 default: { _input.Skip(); break; }
@@ -450,7 +450,7 @@ namespace com.torvinex.pangolin.commands {
         }
 
         public override void Write(ProtoOutput _output) {
-            _output.Write(1, deviceCinta);
+            _output.Write(1, deviceId);
             if ((language!=null)&&(language!="")) { _output.Write(2, language); }
             if ((clientVersion!=null)&&(clientVersion!="")) { _output.Write(3, clientVersion); }
         }
@@ -546,7 +546,7 @@ namespace com.torvinex.pangolin.commands {
     }
 
     public class UpdateProfileAudit : ProtoItem {
-        public string deviceCinta=string.Empty;
+        public string deviceId=string.Empty;
         [DefaultValue(null)]
         public com.torvinex.pangolin.model.UserProfileTO userProfile=null;
 
@@ -557,14 +557,14 @@ namespace com.torvinex.pangolin.commands {
 
         protected override void ReadKey(int _key, ProtoInput _input) {
             switch (_key) {
-                case 1: { deviceCinta=_input.ReadString(); break; }
+                case 1: { deviceId=_input.ReadString(); break; }
                 case 2: { userProfile=(com.torvinex.pangolin.model.UserProfileTO)_input.ReadObject(typeof(com.torvinex.pangolin.model.UserProfileTO)); break; }
                 default: { _input.Skip(); break; }
             }
         }
 
         public override void Write(ProtoOutput _output) {
-            _output.Write(1, deviceCinta);
+            _output.Write(1, deviceId);
             if (userProfile!=null) { _output.Write(2, userProfile, heap:true); }
         }
     }

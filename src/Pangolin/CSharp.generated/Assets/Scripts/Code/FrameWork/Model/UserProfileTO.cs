@@ -14,7 +14,7 @@ namespace com.torvinex.pangolin.model
 		[DefaultValue(0)]
 		public int Version;	
 		[DefaultValue("")]
-		public string LocalClide = string.Empty;	
+		public string LocalPlayerId = string.Empty;	
 
 		public Resource[] Resources = new Resource[0];	
 		[DefaultValue("")]
@@ -70,7 +70,7 @@ namespace com.torvinex.pangolin.model
 
 		public string[] CompletedOnboardingFlows = new string[0];	
 		[DefaultValue("")]
-		public string ServerClide = string.Empty;	
+		public string ServerPlayerId = string.Empty;	
 
 		public EventEntryTO[] Events = new EventEntryTO[0];	
 		[DefaultValue(false)]
@@ -137,7 +137,7 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					LocalClide = (string) (_input.ReadString());
+					LocalPlayerId = (string) (_input.ReadString());
 					break;
 				
 		        
@@ -292,7 +292,7 @@ namespace com.torvinex.pangolin.model
 				
 		        
 				case 35:
-					ServerClide = (string) (_input.ReadString());
+					ServerPlayerId = (string) (_input.ReadString());
 					break;
 				
 		        
@@ -454,9 +454,9 @@ namespace com.torvinex.pangolin.model
 		
 		public override void Write(ProtoOutput _output)
 		{
-		if (! string.IsNullOrEmpty(LocalClide))
+		if (! string.IsNullOrEmpty(LocalPlayerId))
 		{
-			_output.Write( 1, LocalClide);
+			_output.Write( 1, LocalPlayerId);
 		}
 		
 		if (Resources != null)
@@ -547,9 +547,9 @@ namespace com.torvinex.pangolin.model
 			_output.WriteZ( 32, KeyChargeTsMs);
 		
 			_output.Write( 34, CompletedOnboardingFlows);
-		if (! string.IsNullOrEmpty(ServerClide))
+		if (! string.IsNullOrEmpty(ServerPlayerId))
 		{
-			_output.Write( 35, ServerClide);
+			_output.Write( 35, ServerPlayerId);
 		}
 		
 			_output.Write( 36, RequireNewName);
