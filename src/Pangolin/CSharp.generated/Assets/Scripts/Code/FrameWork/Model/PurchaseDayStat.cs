@@ -27,18 +27,18 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					UnixDay = (int) (_input.ReadIntZ());
+					UnixDay = _input.ReadIntZ();
 					break;
 			    
 		        
 				case 2:
-					UsdCentsSpent = (int) (_input.ReadIntZ());
+					UsdCentsSpent = _input.ReadIntZ();
 					break;
 			    
 
 		        
 				case 3:
-					PurchasesCount = (int) (_input.ReadIntZ());
+					PurchasesCount = _input.ReadIntZ();
 					break;
 			    
 		

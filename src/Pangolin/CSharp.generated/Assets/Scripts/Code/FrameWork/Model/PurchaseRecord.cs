@@ -29,17 +29,17 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					ShopItemId = (string) (_input.ReadString());
+					ShopItemId = _input.ReadString();
 					break;
 				
 		        
 				case 2:
-					PurchaseCount = (int) (_input.ReadInt());
+					PurchaseCount = _input.ReadInt();
 					break;
 				
 		        
 				case 3:
-					LastPurchaseTs = (long) (_input.ReadLong());
+					LastPurchaseTs = _input.ReadLong();
 					break;
 				
 		        

@@ -29,22 +29,22 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					shopItemId = (string) (_input.ReadString());
+					shopItemId = _input.ReadString();
 					break;
 				
 		        
 				case 2:
-					chestIndex = (int) (_input.ReadIntZ());
+					chestIndex = _input.ReadIntZ();
 					break;
 				
 		        
 				case 3:
-					showDate = (long) (_input.ReadLong());
+					showDate = _input.ReadLong();
 					break;
 				
 		        
 				case 4:
-					removedBecausePurchased = (bool) (_input.ReadBool());
+					removedBecausePurchased = _input.ReadBool();
 					break;
 				
 		

@@ -31,7 +31,7 @@ namespace com.torvinex.pangolin.model
 
 		        
 				case 3:
-					Amount = (long) (_input.ReadLong());
+					Amount = _input.ReadLong();
 					break;
 				
 		

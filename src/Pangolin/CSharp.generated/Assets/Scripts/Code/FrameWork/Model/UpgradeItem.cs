@@ -33,14 +33,14 @@ namespace com.torvinex.pangolin.model
 
 		        
 				case 2:
-					level = (int) (_input.ReadInt());
+					level = _input.ReadInt();
 					break;
 				
 				
 
 		        
 				case 4:
-					stars = (int) (_input.ReadInt());
+					stars = _input.ReadInt();
 					break;
 				
 		

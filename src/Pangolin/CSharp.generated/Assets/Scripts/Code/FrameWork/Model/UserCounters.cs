@@ -32,45 +32,45 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					accum1 = (long) (_input.ReadLongZ());
+					accum1 = _input.ReadLongZ();
 					break;
 			    
 		        
 				case 2:
-					accum2 = (long) (_input.ReadLongZ());
+					accum2 = _input.ReadLongZ();
 					break;
 			    
 		        
 				case 3:
-					accum3 = (long) (_input.ReadLongZ());
+					accum3 = _input.ReadLongZ();
 					break;
 			    
 		        
 				case 4:
-					accum4 = (long) (_input.ReadLongZ());
+					accum4 = _input.ReadLongZ();
 					break;
 			    
 		        
 				case 5:
-					accum5 = (long) (_input.ReadLongZ());
+					accum5 = _input.ReadLongZ();
 					break;
 			    
 
 		        
 				case 6:
-					accum6 = (long) (_input.ReadLongZ());
+					accum6 = _input.ReadLongZ();
 					break;
 				
 
 		        
 				case 7:
-					accum7 = (long) (_input.ReadLongZ());
+					accum7 = _input.ReadLongZ();
 					break;
 				
 
 		        
 				case 8:
-					accum8 = (long) (_input.ReadLongZ());
+					accum8 = _input.ReadLongZ();
 					break;
 				
 		

@@ -48,30 +48,30 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					holidayId = (string) (_input.ReadString());
+					holidayId = _input.ReadString();
 					break;
 				
 		        
 				case 2:
-					leaderboardGroupId = (string) (_input.ReadString());
+					leaderboardGroupId = _input.ReadString();
 					break;
 				
 		        
 				case 3:
-					leaderboardStartTimeMsecs = (long) (_input.ReadLong());
+					leaderboardStartTimeMsecs = _input.ReadLong();
 					break;
 				
 
 		        
 				case 4:
-					leaderboardEndTimeMsecs = (long) (_input.ReadLong());
+					leaderboardEndTimeMsecs = _input.ReadLong();
 					break;
 				
 				
 
 		        
 				case 5:
-					rewardClaimed = (bool) (_input.ReadBool());
+					rewardClaimed = _input.ReadBool();
 					break;
 				
 		        

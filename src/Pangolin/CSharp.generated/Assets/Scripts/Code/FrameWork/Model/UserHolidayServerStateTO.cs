@@ -64,48 +64,48 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					holidayId = (string) (_input.ReadString());
+					holidayId = _input.ReadString();
 					break;
 				
 		        
 				case 2:
-					leaderboardGroupId = (string) (_input.ReadString());
+					leaderboardGroupId = _input.ReadString();
 					break;
 				
 		        
 				case 3:
-					leaderboardStartTimeMsecs = (long) (_input.ReadLong());
+					leaderboardStartTimeMsecs = _input.ReadLong();
 					break;
 				
 
 		        
 				case 4:
-					leaderboardEndTimeMsecs = (long) (_input.ReadLong());
+					leaderboardEndTimeMsecs = _input.ReadLong();
 					break;
 				
 				
 
 		        
 				case 5:
-					rewardsClaimed = (bool) (_input.ReadBool());
+					rewardsClaimed = _input.ReadBool();
 					break;
 				
 
 		        
 				case 6:
-					finalPosition = (int) (_input.ReadInt());
+					finalPosition = _input.ReadInt();
 					break;
 				
 
 		        
 				case 7:
-					finalScore = (long) (_input.ReadLong());
+					finalScore = _input.ReadLong();
 					break;
 				
 
 		        
 				case 8:
-					finalisedAtMsecs = (long) (_input.ReadLong());
+					finalisedAtMsecs = _input.ReadLong();
 					break;
 				
 		

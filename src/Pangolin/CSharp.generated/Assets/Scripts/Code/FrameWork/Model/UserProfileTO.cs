@@ -137,7 +137,7 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					LocalPlayerId = (string) (_input.ReadString());
+					LocalPlayerId = _input.ReadString();
 					break;
 				
 		        
@@ -147,7 +147,7 @@ namespace com.torvinex.pangolin.model
 				
 		        
 				case 3:
-					CurrentVehicleId = (string) (_input.ReadString());
+					CurrentVehicleId = _input.ReadString();
 					break;
 				
 		        
@@ -167,17 +167,17 @@ namespace com.torvinex.pangolin.model
 				
 		        
 				case 8:
-					Name = (string) (_input.ReadString());
+					Name = _input.ReadString();
 					break;
 				
 		        
 				case 9:
-					ProfileImage = (string) (_input.ReadString());
+					ProfileImage = _input.ReadString();
 					break;
 				
 		        
 				case 10:
-					Version = (int) (_input.ReadInt());
+					Version = _input.ReadInt();
 					break;
 				
 
@@ -193,30 +193,30 @@ namespace com.torvinex.pangolin.model
 				
 		        
 				case 13:
-					MissionRank = (string) (_input.ReadString());
+					MissionRank = _input.ReadString();
 					break;
 				
 		        
 				case 14:
-					MaxKeys = (int) (_input.ReadInt());
+					MaxKeys = _input.ReadInt();
 					break;
 				
 
 		        
 				case 16:
-					LeagueTier = (int) (_input.ReadInt());
+					LeagueTier = _input.ReadInt();
 					break;
 				
 
 		        
 				case 17:
-					LeaguePosition = (int) (_input.ReadInt());
+					LeaguePosition = _input.ReadInt();
 					break;
 				
 
 		        
 				case 18:
-					LeagueBossKilled = (bool) (_input.ReadBool());
+					LeagueBossKilled = _input.ReadBool();
 					break;
 				
 		        
@@ -247,25 +247,25 @@ namespace com.torvinex.pangolin.model
 
 		        
 				case 25:
-					LastSaveSecs = (int) (_input.ReadInt());
+					LastSaveSecs = _input.ReadInt();
 					break;
 				
 
 		        
 				case 26:
-					VideoAdsCooldown = (int) (_input.ReadInt());
+					VideoAdsCooldown = _input.ReadInt();
 					break;
 				
 
 		        
 				case 27:
-					IsBot = (bool) (_input.ReadBool());
+					IsBot = _input.ReadBool();
 					break;
 				
 
 		        
 				case 28:
-					RegistrationDateTs = (long) (_input.ReadLong());
+					RegistrationDateTs = _input.ReadLong();
 					break;
 				
 		        
@@ -276,13 +276,13 @@ namespace com.torvinex.pangolin.model
 
 		        
 				case 31:
-					KeyChargeProgress = (float) (_input.ReadFloat());
+					KeyChargeProgress = _input.ReadFloat();
 					break;
 				
 
 		        
 				case 32:
-					KeyChargeTsMs = (long) (_input.ReadLongZ());
+					KeyChargeTsMs = _input.ReadLongZ();
 					break;
 				
 		        
@@ -292,29 +292,29 @@ namespace com.torvinex.pangolin.model
 				
 		        
 				case 35:
-					ServerPlayerId = (string) (_input.ReadString());
+					ServerPlayerId = _input.ReadString();
 					break;
 				
 		        
 				case 36:
-					RequireNewName = (bool) (_input.ReadBool());
+					RequireNewName = _input.ReadBool();
 					break;
 				
 		        
 				case 37:
-					IsInMaintenanceMode = (bool) (_input.ReadBool());
+					IsInMaintenanceMode = _input.ReadBool();
 					break;
 				
 
 		        
 				case 38:
-					JobChargeProgress = (float) (_input.ReadFloat());
+					JobChargeProgress = _input.ReadFloat();
 					break;
 				
 
 		        
 				case 39:
-					JobChargeTsMs = (long) (_input.ReadLongZ());
+					JobChargeTsMs = _input.ReadLongZ();
 					break;
 				
 		        
@@ -330,7 +330,7 @@ namespace com.torvinex.pangolin.model
 				
 		        
 				case 45:
-					CurrentVehicleTemplateId = (string) (_input.ReadString());
+					CurrentVehicleTemplateId = _input.ReadString();
 					break;
 				
 		        
@@ -341,7 +341,7 @@ namespace com.torvinex.pangolin.model
 
 		        
 				case 47:
-					ShopCooldownStart = (long) (_input.ReadLong());
+					ShopCooldownStart = _input.ReadLong();
 					break;
 				
 		        
@@ -366,31 +366,31 @@ namespace com.torvinex.pangolin.model
 				
 		        
 				case 52:
-					DeeplinkRef = (string) (_input.ReadString());
+					DeeplinkRef = _input.ReadString();
 					break;
 				
 
 		        
 				case 53:
-					SendId = (ulong) (_input.ReadUlong());
+					SendId = _input.ReadUlong();
 					break;
 				
 
 		        
 				case 54:
-					SanitisedName = (string) (_input.ReadString());
+					SanitisedName = _input.ReadString();
 					break;
 				
 
 		        
 				case 55:
-					ShopNextOfferNotification = (long) (_input.ReadLong());
+					ShopNextOfferNotification = _input.ReadLong();
 					break;
 				
 
 		        
 				case 56:
-					ShopNextOfferNotificationShown = (bool) (_input.ReadBool());
+					ShopNextOfferNotificationShown = _input.ReadBool();
 					break;
 				
 		        

@@ -27,7 +27,7 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					vaultTemplate = (string) (_input.ReadString());
+					vaultTemplate = _input.ReadString();
 					break;
 				
 		        
@@ -38,7 +38,7 @@ namespace com.torvinex.pangolin.model
 
 		        
 				case 3:
-					filledAtRaceNumber = (long) (_input.ReadLongZ());
+					filledAtRaceNumber = _input.ReadLongZ();
 					break;
 				
 		

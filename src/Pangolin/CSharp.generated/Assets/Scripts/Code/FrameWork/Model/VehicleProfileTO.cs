@@ -35,12 +35,12 @@ namespace com.torvinex.pangolin.model
 			{
 		        
 				case 1:
-					id = (string) (_input.ReadString());
+					id = _input.ReadString();
 					break;
 				
 		        
 				case 2:
-					Template = (string) (_input.ReadString());
+					Template = _input.ReadString();
 					break;
 				
 
@@ -51,7 +51,7 @@ namespace com.torvinex.pangolin.model
 				
 		        
 				case 8:
-					CurrentSkinOld = (string) (_input.ReadString());
+					CurrentSkinOld = _input.ReadString();
 					break;
 				
 		        
@@ -62,13 +62,13 @@ namespace com.torvinex.pangolin.model
 
 		        
 				case 10:
-					CurrentBody = (uint) (_input.ReadUint());
+					CurrentBody = _input.ReadUint();
 					break;
 				
 
 		        
 				case 11:
-					CurrentSkin = (uint) (_input.ReadUint());
+					CurrentSkin = _input.ReadUint();
 					break;
 				
 		
