@@ -348,7 +348,7 @@ public class WeaponTemplate : RakshaItem {
 		_output.Write(14, baseDamage);
 		_output.Write(15, SFXEvent);
 		if (type != WeaponType.Projectile) _output.Write(16, (uint)type);
-		if ((object)Colors != null) _output.Write(50, Colors, true);
+		if (Colors != null) _output.Write(50, Colors, true);
 	}
 }
 public class WordSanitizations : RakshaItem {

@@ -43,17 +43,17 @@ namespace com.torvinex.sharedlang
 			object item;
 			if (id != null)
 			{
-				if ((object) this.translationsById == null || !this.translationsById.IsValidFor(this.translations))
+				if (this.translationsById == null || !this.translationsById.IsValidFor(this.translations))
 				{
 					this.translationsById = new ArrayByIdCache(this.translations, this.translations.Length);
 					var i = 0;
 					var cnt = this.translations.Length;
 					while (i < cnt)
 					{
-						Translation item2 = this.translations[i];
-						if (item2 != null)
+						Translation translation = this.translations[i];
+						if (translation != null)
 						{
-							this.translationsById[item2.id] = item2;
+							this.translationsById[translation.id] = translation;
 						}
 						i = i + 1;
 					}
@@ -98,17 +98,17 @@ namespace com.torvinex.sharedlang
 			object item;
 			if (id != null)
 			{
-				if ((object) this.languagesById == null || !this.languagesById.IsValidFor(this.languages))
+				if (this.languagesById == null || !this.languagesById.IsValidFor(this.languages))
 				{
 					this.languagesById = new ArrayByIdCache(this.languages, this.languages.Length);
 					var i = 0;
 					var cnt = this.languages.Length;
 					while (i < cnt)
 					{
-						LanguageConfig item2 = this.languages[i];
-						if (item2 != null)
+						LanguageConfig language = this.languages[i];
+						if (language != null)
 						{
-							this.languagesById[item2.id] = item2;
+							this.languagesById[language.id] = language;
 						}
 						i = i + 1;
 					}

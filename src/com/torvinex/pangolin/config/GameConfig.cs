@@ -470,7 +470,7 @@ namespace com.torvinex.pangolin.config
 			{
 				return null;
 			}
-			if ((object) cache == null || !cache.IsValidFor(items))
+			if (cache == null || !cache.IsValidFor(items))
 			{
 				cache = new ArrayByIdCache(items, items.Length);
 				foreach (T item in items)

@@ -36,10 +36,10 @@ namespace com.torvinex.pangolin.config
 					tutorialPhases_id = _input.ReadStrings();
 					break;
 				case 3:
-					conditions = (StatCondition[])(object)_input.ReadObjects(typeof(StatCondition));
+					conditions = (StatCondition[])_input.ReadObjects(typeof(StatCondition));
 					break;
 				case 4:
-					requirements = (Requirement[])(object)_input.ReadObjects(typeof(Requirement), Requirement.ReadAndCreate);
+					requirements = (Requirement[])_input.ReadObjects(typeof(Requirement), Requirement.ReadAndCreate);
 					break;
 				default:
 					_input.Skip();

@@ -70,7 +70,7 @@ namespace com.torvinex.pangolin.config
 					buff_id = _input.ReadString();
 					break;
 				case 2:
-					resource = (Resource)(object)_input.ReadObject(typeof(Resource));
+					resource = (Resource)_input.ReadObject(typeof(Resource));
 					break;
 				case 3:
 					transformation_id = _input.ReadString();

@@ -63,7 +63,7 @@ namespace com.torvinex.pangolin.config
 					affectedByMagnet = _input.ReadBool();
 					break;
 				case 20:
-					pickupLevels = (PickupProgressionItem[])(object)_input.ReadObjects(typeof(PickupProgressionItem));
+					pickupLevels = (PickupProgressionItem[])_input.ReadObjects(typeof(PickupProgressionItem));
 					break;
 				case 21:
 					duration = _input.ReadFloat();

@@ -88,7 +88,7 @@ namespace com.torvinex.pangolin.config
 					XpRequired = _input.ReadIntZ();
 					break;
 				case 4:
-					Rewards = (Resource[])(object)_input.ReadObjects(typeof(Resource));
+					Rewards = (Resource[])_input.ReadObjects(typeof(Resource));
 					break;
 				case 5:
 					RewardScaleSoftCurrency1 = _input.ReadFloat();
@@ -115,7 +115,7 @@ namespace com.torvinex.pangolin.config
 					RefreshFuel = _input.ReadBool();
 					break;
 				case 13:
-					DisplayCustomReward = (PlayerLevelGenericRewardTemplate)(object)_input.ReadObject(typeof(PlayerLevelGenericRewardTemplate));
+					DisplayCustomReward = (PlayerLevelGenericRewardTemplate)_input.ReadObject(typeof(PlayerLevelGenericRewardTemplate));
 					break;
 				default:
 					_input.Skip();

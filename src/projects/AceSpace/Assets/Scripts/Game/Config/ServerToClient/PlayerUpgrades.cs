@@ -17,7 +17,7 @@ namespace com.torvinex.pangolin.config
 					id = _input.ReadString();
 					break;
 				case 2:
-					upgradeOptions = (UpgradeItem[])(object)_input.ReadObjects(typeof(UpgradeItem));
+					upgradeOptions = (UpgradeItem[])_input.ReadObjects(typeof(UpgradeItem));
 					break;
 				default:
 					_input.Skip();
