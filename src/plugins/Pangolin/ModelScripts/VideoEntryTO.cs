@@ -155,14 +155,14 @@ namespace com.torvinex.pangolin.model
 
         public void VideoEventTriggered(VideoEventTemplate template)
         {
-            var unixState = DateUtils.DateTimeToUnixSecs(DateTime.UtcNow.AddSeconds(template.EventCooldown));
+            var cooldownExpiry = DateUtils.DateTimeToUnixSecs(DateTime.UtcNow.AddSeconds(template.EventCooldown));
 
             foreach (var counter in this.eventCounters)
             {
                 if (string.Equals(counter.eventTemplate, template.id, StringComparison.Ordinal))
                 {
                     counter.dailyCount++;
-                    counter.cooldownExpiryUnixSecs = unixState;
+                    counter.cooldownExpiryUnixSecs = cooldownExpiry;
                     return;
                 }
             }
@@ -172,7 +172,7 @@ namespace com.torvinex.pangolin.model
             {
                 eventTemplate = template.id,
                 dailyCount = 1,
-                cooldownExpiryUnixSecs = unixState
+                cooldownExpiryUnixSecs = cooldownExpiry
             });
         }
 
