@@ -5,6 +5,6 @@ namespace raksha
 	public static class RakshaConstants
 	{
 		/// <summary> The origin of every *Msecs date field: the Unix epoch, UTC. </summary>
-		public static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+		public static readonly DateTime Epoch = DateTime.UnixEpoch;
 	}
 }
