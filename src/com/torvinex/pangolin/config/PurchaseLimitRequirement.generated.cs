@@ -59,7 +59,7 @@ public class PurchaseLimitRequirement : Requirement {
          return;
       }
       _output.Write(1, MaxPurchases);
-      if((Int32)ItemType != 0) {
+      if(ItemType != PurchaseRecordType.ShopItemId) {
          _output.Write(2, (UInt32)ItemType);
       }
    }

@@ -42,7 +42,7 @@ public class ResourceConfig : RakshaItem {
    
    #region Writing
    public override void Write(ProtoOutput _output) {
-      if((Int32)resource != 0) {
+      if(resource != ResourceType.NA) {
          _output.Write(1, (UInt32)resource);
       }
       if(!String.IsNullOrEmpty(icon)) {

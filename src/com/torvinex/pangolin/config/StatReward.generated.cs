@@ -64,7 +64,7 @@ public class StatReward : Reward,IStatReward,ISpecificRewardBase {
       }
       _output.Write(1, (UInt32)stat);
       _output.Write(2, amount);
-      if((Int32)awardType != 0) {
+      if(awardType != StatAwardType.Set) {
          _output.Write(3, (UInt32)awardType);
       }
    }
