@@ -52,7 +52,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(_IsPropertyDirty(this._raceZone, this.raceZone_id))
 				{
-					this._raceZone = ((GameConfig)GetDb<GameConfig>()).GetZoneDatabaseById(this.raceZone_id);
+					this._raceZone = GetDb<GameConfig>().GetZoneDatabaseById(this.raceZone_id);
 				}
 				return this._raceZone;
 			}
@@ -70,7 +70,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(this._entryRequirements == null)
 				{
-					this._entryRequirements = ((GameConfig)GetDb<GameConfig>()).GetRequirementDatabaseList(this.entryRequirements_id);
+					this._entryRequirements = GetDb<GameConfig>().GetRequirementDatabaseList(this.entryRequirements_id);
 				}
 				return this._entryRequirements;
 			}
@@ -88,7 +88,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(_IsPropertyDirty(this._playerVehicle, this.playerVehicle_id))
 				{
-					this._playerVehicle = ((GameConfig)GetDb<GameConfig>()).GetPlayerVehicleDatabaseById(this.playerVehicle_id);
+					this._playerVehicle = GetDb<GameConfig>().GetPlayerVehicleDatabaseById(this.playerVehicle_id);
 				}
 				return this._playerVehicle;
 			}
@@ -200,7 +200,7 @@ namespace com.torvinex.pangolin.config {
 	
 		public HolidayVehicleUpgrade[] GetVehicleUpgrades() {
 			if (vehicleUpgrades == null) {
-				var config = (GameConfig) this.Root.GetDb<GameConfig>();
+				var config = this.Root.GetDb<GameConfig>();
 				vehicleUpgrades = config.holidayVehicleUpgrades.FindAll(u => string.Equals(u.holidayMechanics_id, this.id, StringComparison.Ordinal));
 			}
 			return vehicleUpgrades;

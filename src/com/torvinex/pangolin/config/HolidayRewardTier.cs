@@ -34,7 +34,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(_IsPropertyDirty(this._chest, this.chest_id))
 				{
-					this._chest = ((GameConfig)GetDb<GameConfig>()).GetChestDatabaseById(this.chest_id);
+					this._chest = GetDb<GameConfig>().GetChestDatabaseById(this.chest_id);
 				}
 				return this._chest;
 			}
@@ -52,7 +52,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(this._rewards == null)
 				{
-					this._rewards = ((GameConfig)GetDb<GameConfig>()).GetHolidayRewardsList(this.rewards_id);
+					this._rewards = GetDb<GameConfig>().GetHolidayRewardsList(this.rewards_id);
 				}
 				return this._rewards;
 			}

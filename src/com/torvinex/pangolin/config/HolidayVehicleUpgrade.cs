@@ -48,7 +48,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(_IsPropertyDirty(this._holidayMechanics, this.holidayMechanics_id))
 				{
-					this._holidayMechanics = ((GameConfig)GetDb<GameConfig>()).GetHolidayMechanicById(this.holidayMechanics_id);
+					this._holidayMechanics = GetDb<GameConfig>().GetHolidayMechanicById(this.holidayMechanics_id);
 				}
 				return this._holidayMechanics;
 			}
@@ -66,7 +66,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(_IsPropertyDirty(this._name, this.name_id))
 				{
-					this._name = ((LangConfig)GetDb<LangConfig>()).GetTranslationById(this.name_id);
+					this._name = GetDb<LangConfig>().GetTranslationById(this.name_id);
 				}
 				return this._name;
 			}
@@ -84,7 +84,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(_IsPropertyDirty(this._help, this.help_id))
 				{
-					this._help = ((LangConfig)GetDb<LangConfig>()).GetTranslationById(this.help_id);
+					this._help = GetDb<LangConfig>().GetTranslationById(this.help_id);
 				}
 				return this._help;
 			}

@@ -36,7 +36,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(_IsPropertyDirty(this._sku, this.sku_id))
 				{
-					this._sku = ((GameConfig)GetDb<GameConfig>()).GetInAppPurchaseSkuDatabaseById(this.sku_id);
+					this._sku = GetDb<GameConfig>().GetInAppPurchaseSkuDatabaseById(this.sku_id);
 				}
 				return this._sku;
 			}
@@ -54,7 +54,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(_IsPropertyDirty(this._chest, this.chest_id))
 				{
-					this._chest = ((GameConfig)GetDb<GameConfig>()).GetChestDatabaseById(this.chest_id);
+					this._chest = GetDb<GameConfig>().GetChestDatabaseById(this.chest_id);
 				}
 				return this._chest;
 			}

@@ -67,7 +67,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(_IsPropertyDirty(this._BossVehicle, this.BossVehicle_id))
 				{
-					this._BossVehicle = ((GameConfig)GetDb<GameConfig>()).GetLeagueBossVehicleDatabaseById(this.BossVehicle_id);
+					this._BossVehicle = GetDb<GameConfig>().GetLeagueBossVehicleDatabaseById(this.BossVehicle_id);
 				}
 				return this._BossVehicle;
 			}
@@ -85,7 +85,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(this._Zones == null)
 				{
-					this._Zones = ((GameConfig)GetDb<GameConfig>()).GetZoneDatabaseList(this.Zones_id);
+					this._Zones = GetDb<GameConfig>().GetZoneDatabaseList(this.Zones_id);
 				}
 				return this._Zones;
 			}

@@ -32,7 +32,7 @@ namespace com.torvinex.pangolin.config {
 			{
 				if(this._buffLevels == null)
 				{
-					this._buffLevels = ((GameConfig)GetDb<GameConfig>()).GetBuffDatabaseList(this.buffLevels_id);
+					this._buffLevels = GetDb<GameConfig>().GetBuffDatabaseList(this.buffLevels_id);
 				}
 				return this._buffLevels;
 			}
