@@ -119,7 +119,7 @@ public class AccountMigrationRecord:ProtoItem {
 	public LoginBy loginBy = LoginBy.slideme;
 [DefaultValue("")]
 	public String fromPlayerId = String.Empty;
-public DateTime timestamp{get{ DateTime o = RakshaConstants.Epoch; return o.AddMilliseconds(timestampMsecs); } set{ timestampMsecs = (Int64)(value - RakshaConstants.Epoch).TotalMilliseconds; }}
+public DateTime timestamp{get{ return RakshaConstants.Epoch.AddMilliseconds(timestampMsecs); } set{ timestampMsecs = (Int64)(value - RakshaConstants.Epoch).TotalMilliseconds; }}
 [DefaultValue(0L)]
 	public Int64 timestampMsecs;
 #region resolvers

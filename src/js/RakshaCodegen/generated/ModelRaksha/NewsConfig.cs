@@ -176,8 +176,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                DateTime _d = RakshaConstants.Epoch;
-                return _d.AddMilliseconds(this.ShowDateMsecs);
+                return RakshaConstants.Epoch.AddMilliseconds(this.ShowDateMsecs);
             }
             set
             {
@@ -189,8 +188,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                DateTime _d = RakshaConstants.Epoch;
-                return _d.AddMilliseconds(this.HideDateMsecs);
+                return RakshaConstants.Epoch.AddMilliseconds(this.HideDateMsecs);
             }
             set
             {

@@ -25,8 +25,7 @@ namespace com.torvinex.pangolin.model
 		public UserHolidayModel() : base() {}
 		public System.DateTime leaderboardStartTime { 
 			get { 
-				var o = RakshaConstants.Epoch; 
-				return o.AddMilliseconds(leaderboardStartTimeMsecs); 
+				return RakshaConstants.Epoch.AddMilliseconds(leaderboardStartTimeMsecs); 
 			} 
 			set { 
 				leaderboardStartTimeMsecs = (long) (value - RakshaConstants.Epoch).TotalMilliseconds; 
@@ -34,8 +33,7 @@ namespace com.torvinex.pangolin.model
 		}
 		public System.DateTime leaderboardEndTime { 
 			get { 
-				var o = RakshaConstants.Epoch; 
-				return o.AddMilliseconds(leaderboardEndTimeMsecs); 
+				return RakshaConstants.Epoch.AddMilliseconds(leaderboardEndTimeMsecs); 
 			} 
 			set { 
 				leaderboardEndTimeMsecs = (long) (value - RakshaConstants.Epoch).TotalMilliseconds; 

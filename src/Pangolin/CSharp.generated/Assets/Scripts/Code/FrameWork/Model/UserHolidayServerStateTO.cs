@@ -32,8 +32,7 @@ namespace com.torvinex.pangolin.model
 		public UserHolidayServerStateTO() : base() {}
 		public System.DateTime leaderboardStartTime { 
 			get { 
-				var o = RakshaConstants.Epoch; 
-				return o.AddMilliseconds(leaderboardStartTimeMsecs); 
+				return RakshaConstants.Epoch.AddMilliseconds(leaderboardStartTimeMsecs); 
 			} 
 			set { 
 				leaderboardStartTimeMsecs = (long) (value - RakshaConstants.Epoch).TotalMilliseconds; 
@@ -41,8 +40,7 @@ namespace com.torvinex.pangolin.model
 		}
 		public System.DateTime leaderboardEndTime { 
 			get { 
-				var o = RakshaConstants.Epoch; 
-				return o.AddMilliseconds(leaderboardEndTimeMsecs); 
+				return RakshaConstants.Epoch.AddMilliseconds(leaderboardEndTimeMsecs); 
 			} 
 			set { 
 				leaderboardEndTimeMsecs = (long) (value - RakshaConstants.Epoch).TotalMilliseconds; 
@@ -50,8 +48,7 @@ namespace com.torvinex.pangolin.model
 		}
 		public System.DateTime finalisedAt { 
 			get { 
-				var o = RakshaConstants.Epoch; 
-				return o.AddMilliseconds(finalisedAtMsecs); 
+				return RakshaConstants.Epoch.AddMilliseconds(finalisedAtMsecs); 
 			} 
 			set { 
 				finalisedAtMsecs = (long) (value - RakshaConstants.Epoch).TotalMilliseconds; 
