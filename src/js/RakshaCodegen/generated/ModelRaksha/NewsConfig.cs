@@ -77,7 +77,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._titleText, this.titleText_id) == true))
+                if (this._IsPropertyDirty(this._titleText, this.titleText_id))
                 {
                     this._titleText = this.GetDb<LangConfig>().GetTranslationById(this.titleText_id);;
                 }
@@ -97,7 +97,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._bodyText, this.bodyText_id) == true))
+                if (this._IsPropertyDirty(this._bodyText, this.bodyText_id))
                 {
                     this._bodyText = this.GetDb<LangConfig>().GetTranslationById(this.bodyText_id);;
                 }
@@ -117,7 +117,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._closeButtonText, this.closeButtonText_id) == true))
+                if (this._IsPropertyDirty(this._closeButtonText, this.closeButtonText_id))
                 {
                     this._closeButtonText = this.GetDb<LangConfig>().GetTranslationById(this.closeButtonText_id);;
                 }
@@ -137,7 +137,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._ctaButtonText, this.ctaButtonText_id) == true))
+                if (this._IsPropertyDirty(this._ctaButtonText, this.ctaButtonText_id))
                 {
                     this._ctaButtonText = this.GetDb<LangConfig>().GetTranslationById(this.ctaButtonText_id);;
                 }
@@ -157,7 +157,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._externalLink, this.externalLink_id) == true))
+                if (this._IsPropertyDirty(this._externalLink, this.externalLink_id))
                 {
                     this._externalLink = this.GetDb<LangConfig>().GetTranslationById(this.externalLink_id);;
                 }
@@ -213,7 +213,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._shopItemLink, this.shopItemLink_id) == true))
+                if (this._IsPropertyDirty(this._shopItemLink, this.shopItemLink_id))
                 {
                     this._shopItemLink = this.GetDb<GameConfig>().GetShopItemById(this.shopItemLink_id);;
                 }
@@ -244,7 +244,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._vehicleBodyDisplay, this.vehicleBodyDisplay_id) == true))
+                if (this._IsPropertyDirty(this._vehicleBodyDisplay, this.vehicleBodyDisplay_id))
                 {
                     this._vehicleBodyDisplay = (this.vehicleBodyDisplay_id.HasValue
                                 ? this.GetDb<GameConfig>().GetVehicleBodyConfigById(this.vehicleBodyDisplay_id.Value)

@@ -48,7 +48,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._template, this.template_id) == true))
+                if (this._IsPropertyDirty(this._template, this.template_id))
                 {
                     this._template = this.GetDb<GameConfig>().GetObstacleDatabaseById(this.template_id);;
                 }
@@ -68,7 +68,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._vehicle, this.vehicle_id) == true))
+                if (this._IsPropertyDirty(this._vehicle, this.vehicle_id))
                 {
                     this._vehicle = this.GetDb<GameConfig>().GetNpcVehicleDatabaseById(this.vehicle_id);;
                 }

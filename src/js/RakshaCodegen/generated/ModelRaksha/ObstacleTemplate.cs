@@ -98,7 +98,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._activeBuff, this.activeBuff_id) == true))
+                if (this._IsPropertyDirty(this._activeBuff, this.activeBuff_id))
                 {
                     this._activeBuff = this.GetDb<GameConfig>().GetBuffDatabaseById(this.activeBuff_id);;
                 }
@@ -118,7 +118,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._lootTable, this.lootTable_id) == true))
+                if (this._IsPropertyDirty(this._lootTable, this.lootTable_id))
                 {
                     this._lootTable = this.GetDb<GameConfig>().GetLootTableDatabaseById(this.lootTable_id);;
                 }
@@ -138,7 +138,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._onHitBuff, this.onHitBuff_id) == true))
+                if (this._IsPropertyDirty(this._onHitBuff, this.onHitBuff_id))
                 {
                     this._onHitBuff = this.GetDb<GameConfig>().GetBuffDatabaseById(this.onHitBuff_id);;
                 }
@@ -158,7 +158,7 @@ namespace com.torvinex.pangolin.config
         {
             get
             {
-                if ((this._IsPropertyDirty(this._portalDestination, this.portalDestination_id) == true))
+                if (this._IsPropertyDirty(this._portalDestination, this.portalDestination_id))
                 {
                     this._portalDestination = this.GetDb<GameConfig>().GetZoneDatabaseById(this.portalDestination_id);;
                 }
