@@ -570,7 +570,7 @@ namespace com.torvinex.pangolin.config
                 chestType = (ChestType)_input.ReadUint();
                 break;
             case 3:
-                Rewards = (Reward[])_input.ReadObjects(typeof(Reward), das => Reward.ReadAndCreate(das));
+                Rewards = (Reward[])_input.ReadObjects(typeof(Reward), Reward.ReadAndCreate);
                 break;
             case 4:
                 ChestName_id = _input.ReadString();
