@@ -486,11 +486,11 @@ namespace com.torvinex.pangolin.config
             }
             _output.Write(23, minDistance);
             _output.Write(24, nextSpawnDelay);
-            if (healthType != 0)
+            if (healthType != HealthType.Scaling)
             {
                 _output.Write(27, (uint)healthType);
             }
-            if (handlingType != 0)
+            if (handlingType != HandlingType.Fixed)
             {
                 _output.Write(28, (uint)handlingType);
             }
@@ -521,11 +521,11 @@ namespace com.torvinex.pangolin.config
             _output.Write(38, permanent);
             _output.Write(39, playerDriveDistance);
             _output.Write(40, zoom);
-            if (handlingDirection != 0)
+            if (handlingDirection != HandlingDirection.Horizontal)
             {
                 _output.Write(41, (uint)handlingDirection);
             }
-            if (missionTag != 0)
+            if (missionTag != MissionTagType.NA)
             {
                 _output.Write(42, (uint)missionTag);
             }
@@ -576,7 +576,7 @@ namespace com.torvinex.pangolin.config
             {
                 _output.Write(62, defaultSkinOld);
             }
-            if (defaultLivery != 0)
+            if (defaultLivery != LiverySlot.None)
             {
                 _output.Write(63, (uint)defaultLivery);
             }

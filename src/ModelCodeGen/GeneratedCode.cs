@@ -106,7 +106,7 @@ public class VideoEventTemplate : RakshaItem {
 		_output.Write(6, DailyCount);
 		if (!string.IsNullOrEmpty(Reward_id)) _output.Write(8, Reward_id);
 		_output.Write(9, Weighting);
-		if (Event != 0) _output.Write(10, (uint)Event);
+		if (Event != VideoEventType.AfterFirstRace) _output.Write(10, (uint)Event);
 		_output.Write(11, EventDuration);
 		if (!string.IsNullOrEmpty(Emote)) _output.Write(12, Emote);
 		if (!string.IsNullOrEmpty(CTAText_id)) _output.Write(13, CTAText_id);
@@ -166,10 +166,10 @@ public class WeaponHardpointItem : RakshaItem {
 		_output.Write(4, positionOffset);
 		_output.Write(5, distanceOffset);
 		if (upgradeRef != UpgradeType.None) _output.Write(6, (uint)upgradeRef);
-		if (launchType != 0) _output.Write(7, (uint)launchType);
+		if (launchType != LaunchType.Fixed) _output.Write(7, (uint)launchType);
 		_output.Write(8, targetOffset);
 		_output.Write(9, targetMultiplier);
-		if (targetType != 0) _output.Write(10, (uint)targetType);
+		if (targetType != TargetType.Fixed) _output.Write(10, (uint)targetType);
 		_output.Write(11, affectedByBuffs);
 		_output.Write(12, launchDelay);
 		_output.Write(13, rotateParent);
@@ -369,7 +369,7 @@ public class WordSanitizations : RakshaItem {
 	public override void Write(ProtoOutput _output) {
 		if (!string.IsNullOrEmpty(BadWord)) _output.Write(1, BadWord);
 		if (!string.IsNullOrEmpty(ReplacementWord)) _output.Write(2, ReplacementWord);
-		if (Mode != 0) _output.Write(3, (uint)Mode);
+		if (Mode != WordSanitizationMode.Anywhere) _output.Write(3, (uint)Mode);
 	}
 }
 public class XPBalanceTableItem : RakshaItem {
@@ -469,7 +469,7 @@ public class ZoneFaunaTemplate : RakshaItem {
 		_output.Write(6, Rivals_id);
 		_output.Write(7, Bosses_id);
 		_output.Write(8, Obstacles_id);
-		if (SpawnMode != 0) _output.Write(9, (uint)SpawnMode);
+		if (SpawnMode != AISpawnMode.StandardLanes) _output.Write(9, (uint)SpawnMode);
 		_output.Write(10, InitialNoObstacleInterval);
 	}
 }
