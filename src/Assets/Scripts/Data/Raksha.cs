@@ -153,11 +153,11 @@ namespace com.torvinex.pangolin.config
             _output.Write(5u, PlayerVehicleHeightWhenHeld);
             if(ContinueCosts != null)
             {
-                _output.Write(6u, (ProtoItem[])ContinueCosts);
+                _output.Write(6u, ContinueCosts);
             }
             if(XPBalanceTable != null)
             {
-                _output.Write(13u, (ProtoItem[])XPBalanceTable);
+                _output.Write(13u, XPBalanceTable);
             }
             _output.Write(14u, MissionDifficultyIncrease);
             _output.Write(15u, RivalXPBonusIncrease);
@@ -616,7 +616,7 @@ namespace com.torvinex.pangolin.config
             }
             if(Rewards != null)
             {
-                _output.Write(3u, (ProtoItem[])Rewards);
+                _output.Write(3u, Rewards);
             }
             if(!string.IsNullOrEmpty(ChestName_id))
             {
@@ -986,7 +986,7 @@ namespace com.torvinex.pangolin.config
             _output.Write(1u, id);
             if(destructionLevels != null)
             {
-                _output.Write(2u, (ProtoItem[])destructionLevels);
+                _output.Write(2u, destructionLevels);
             }
         }
     }
@@ -1029,7 +1029,7 @@ namespace com.torvinex.pangolin.config
             _output.Write(2u, deviceModels);
             if(orientationConfig != null)
             {
-                _output.Write(3u, (ProtoItem[])orientationConfig);
+                _output.Write(3u, orientationConfig);
             }
             if(aspectRatioMatcher != null)
             {

@@ -203,7 +203,7 @@ namespace com.torvinex.pangolin.config
 				break;
 			
 			case 9:
-				repromptAfterNumRaces = (long[])_input.ReadLongZs();
+				repromptAfterNumRaces = _input.ReadLongZs();
 				break;
 			
 			case 10:

@@ -41,7 +41,7 @@ namespace com.torvinex.pangolin.config
 			switch (_key)
 			{
 			case 1:
-				body_id = (uint?)_input.ReadUint();
+				body_id = _input.ReadUint();
 				break;
 			
 			default:

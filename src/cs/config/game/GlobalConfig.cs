@@ -410,7 +410,7 @@ namespace com.torvinex.pangolin.config
             if (!String.IsNullOrEmpty(PlayerDataTableKeyDebug))
                 _output.Write(11u, PlayerDataTableKeyDebug);
             if (this.BalanceConstants != null)
-                _output.Write(12u, (ProtoItem)this.BalanceConstants, true);
+                _output.Write(12u, this.BalanceConstants, true);
             if (!String.IsNullOrEmpty(TransformationLootTable_id))
                 _output.Write(14u, TransformationLootTable_id);
             if (!String.IsNullOrEmpty(InvulnerableBuff_id))
@@ -419,7 +419,7 @@ namespace com.torvinex.pangolin.config
             _output.Write(18u, StartingMaxSoftCurrency2);
             _output.Write(19u, StartingMissionFlow_id);
             if (this.VideoAdConstants != null)
-                _output.Write(20u, (ProtoItem)this.VideoAdConstants, true);
+                _output.Write(20u, this.VideoAdConstants, true);
             _output.Write(21u, MaxPlayersPerRoom);
             _output.Write(22u, PlayerBuffPruneTime);
             if (!String.IsNullOrEmpty(ServerAwardedChestConfig_id))
@@ -432,20 +432,20 @@ namespace com.torvinex.pangolin.config
             _output.Write(30u, DistanceScoreMod);
             _output.Write(31u, ShiftingFactor);
             if (DefaultBots != null)
-                _output.Write(32u, (ProtoItem[])DefaultBots);
+                _output.Write(32u, DefaultBots);
             if (!String.IsNullOrEmpty(EndLevelInvulnerableBuff_id))
                 _output.Write(33u, EndLevelInvulnerableBuff_id);
             if (!String.IsNullOrEmpty(LoadingScreenConfig_id))
                 _output.Write(34u, LoadingScreenConfig_id);
             _output.Write(35u, JobRechargeSeconds);
             if (RewardForRating != null)
-                _output.Write(36u, (ProtoItem)RewardForRating, true);
+                _output.Write(36u, RewardForRating, true);
             if (!String.IsNullOrEmpty(IOSRatingURL))
                 _output.Write(37u, IOSRatingURL);
             if (!String.IsNullOrEmpty(AndroidRatingURL))
                 _output.Write(38u, AndroidRatingURL);
             if (this.TopLeaderboardConstants != null)
-                _output.Write(39u, (ProtoItem)this.TopLeaderboardConstants, true);
+                _output.Write(39u, this.TopLeaderboardConstants, true);
             if (!String.IsNullOrEmpty(TimedBoostBuffTag_id))
                 _output.Write(41u, TimedBoostBuffTag_id);
             _output.Write(42u, PreCacheSprites);

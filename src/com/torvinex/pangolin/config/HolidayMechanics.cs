@@ -164,21 +164,21 @@ namespace com.torvinex.pangolin.config {
 			_output.Write(1, id);
 			_output.Write(2, (uint)this.leaderboardStat);
 			if(this.rewardTiers != null) {
-				_output.Write(3, this.rewardTiers as ProtoItem[]);
+				_output.Write(3, this.rewardTiers);
 			}
 			_output.WriteZ(4, this.groupSize);
 			if(this.entryCost != null) {
 				_output.Write(5, this.entryCost, true);
 			}
 			if(this.joinSetResources != null) {
-				_output.Write(6, this.joinSetResources as ProtoItem[]);
+				_output.Write(6, this.joinSetResources);
 			}
 			if(!String.IsNullOrEmpty(raceZone_id)) {
 				_output.Write(7, this.raceZone_id);
 			}
 			_output.Write(8, (uint)this.raceScoreStat);
 			if(this.joinSetStats != null) {
-				_output.Write(10, this.joinSetStats as ProtoItem[]);
+				_output.Write(10, this.joinSetStats);
 			}
 			_output.WriteZ(16, this.maxContinues);
 			_output.Write(17, this.useBoosts);

@@ -31,37 +31,37 @@ namespace com.torvinex.pangolin.config {
 		public TimeSpan preDuration { get {
 			return new TimeSpan(this.preDurationMsecs * TimeSpan.TicksPerMillisecond);
 		} set {
-			preDurationMsecs = (long)(value.Ticks / TimeSpan.TicksPerMillisecond);
+			preDurationMsecs = value.Ticks / TimeSpan.TicksPerMillisecond;
 		} }
 
 		public TimeSpan registrationStagger { get {
 			return new TimeSpan(this.registrationStaggerMsecs * TimeSpan.TicksPerMillisecond);
 		} set {
-			registrationStaggerMsecs = (long)(value.Ticks / TimeSpan.TicksPerMillisecond);
+			registrationStaggerMsecs = value.Ticks / TimeSpan.TicksPerMillisecond;
 		} }
 
 		public TimeSpan registrationPostStagger { get {
 			return new TimeSpan(this.registrationPostStaggerMsecs * TimeSpan.TicksPerMillisecond);
 		} set {
-			registrationPostStaggerMsecs = (long)(value.Ticks / TimeSpan.TicksPerMillisecond);
+			registrationPostStaggerMsecs = value.Ticks / TimeSpan.TicksPerMillisecond;
 		} }
 
 		public TimeSpan leaderboardDuration { get {
 			return new TimeSpan(this.leaderboardDurationMsecs * TimeSpan.TicksPerMillisecond);
 		} set {
-			leaderboardDurationMsecs = (long)(value.Ticks / TimeSpan.TicksPerMillisecond);
+			leaderboardDurationMsecs = value.Ticks / TimeSpan.TicksPerMillisecond;
 		} }
 
 		public TimeSpan leaderboardStabilization { get {
 			return new TimeSpan(this.leaderboardStabilizationMsecs * TimeSpan.TicksPerMillisecond);
 		} set {
-			leaderboardStabilizationMsecs = (long)(value.Ticks / TimeSpan.TicksPerMillisecond);
+			leaderboardStabilizationMsecs = value.Ticks / TimeSpan.TicksPerMillisecond;
 		} }
 
 		public TimeSpan postDuration { get {
 			return new TimeSpan(this.postDurationMsecs * TimeSpan.TicksPerMillisecond);
 		} set {
-			postDurationMsecs = (long)(value.Ticks / TimeSpan.TicksPerMillisecond);
+			postDurationMsecs = value.Ticks / TimeSpan.TicksPerMillisecond;
 		} }
 
 		protected override void ReadKey(int _key, ProtoInput _input) {

@@ -196,7 +196,7 @@ namespace com.torvinex.pangolin.config {
 				_output.Write(3, this.Name);
 			}
 			if(this.Entries != null) {
-				_output.Write(4, this.Entries as ProtoItem[]);
+				_output.Write(4, this.Entries);
 			}
 			_output.WriteZ(5, this.BossScoreToBeat);
 			if(!String.IsNullOrEmpty(BossName)) {
@@ -221,7 +221,7 @@ namespace com.torvinex.pangolin.config {
 				_output.Write(12, this.Complete);
 			}
 			if(this.Rewards != null) {
-				_output.Write(13, this.Rewards as ProtoItem[]);
+				_output.Write(13, this.Rewards);
 			}
 			_output.WriteZ(14, this.RivalLevel);
 			_output.Write(15, this.Zones_id);

@@ -40,7 +40,7 @@ namespace com.torvinex.pangolin.config {
 		public override void Write(ProtoOutput _output) {
 			_output.Write(1, id);
 			if(this.LoadingScreens != null) {
-				_output.Write(2, this.LoadingScreens as ProtoItem[]);
+				_output.Write(2, this.LoadingScreens);
 			}
 		}
 	}

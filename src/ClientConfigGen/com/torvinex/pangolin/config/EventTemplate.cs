@@ -207,7 +207,7 @@ namespace com.torvinex.pangolin.config
 				return RakshaConstants.Epoch.AddMilliseconds(ShowDateMsecs);
 			}
 			set {
-				this.ShowDateMsecs = (long)((System.DateTime)value - RakshaConstants.Epoch).TotalMilliseconds;
+				this.ShowDateMsecs = (long)(value - RakshaConstants.Epoch).TotalMilliseconds;
 			}
 		}
 
@@ -216,7 +216,7 @@ namespace com.torvinex.pangolin.config
 				return RakshaConstants.Epoch.AddMilliseconds(StartDateMsecs);
 			}
 			set {
-				this.StartDateMsecs = (long)((System.DateTime)value - RakshaConstants.Epoch).TotalMilliseconds;
+				this.StartDateMsecs = (long)(value - RakshaConstants.Epoch).TotalMilliseconds;
 			}
 		}
 
@@ -225,7 +225,7 @@ namespace com.torvinex.pangolin.config
 				return RakshaConstants.Epoch.AddMilliseconds(EndDateMsecs);
 			}
 			set {
-				this.EndDateMsecs = (long)((System.DateTime)value - RakshaConstants.Epoch).TotalMilliseconds;
+				this.EndDateMsecs = (long)(value - RakshaConstants.Epoch).TotalMilliseconds;
 			}
 		}
 
@@ -234,7 +234,7 @@ namespace com.torvinex.pangolin.config
 				return RakshaConstants.Epoch.AddMilliseconds(HideDateMsecs);
 			}
 			set {
-				this.HideDateMsecs = (long)((System.DateTime)value - RakshaConstants.Epoch).TotalMilliseconds;
+				this.HideDateMsecs = (long)(value - RakshaConstants.Epoch).TotalMilliseconds;
 			}
 		}
 

@@ -168,7 +168,7 @@ namespace com.torvinex.pangolin.config
 				break;
 			
 			case 9:
-				colours_id = (uint?)_input.ReadUint();
+				colours_id = _input.ReadUint();
 				break;
 			
 			case 10:
